@@ -8,7 +8,6 @@ namespace HomeTrading.Infrastructure.Shell
     using Microsoft.Practices.CompositeUI.Services;
     using CABDevExpress.Workspaces;
     using DevExpress.XtraEditors;
-    using HomeTrading.Infrastructure.Shell.Model;
 using HomeTrading.Infrastructure.Library.Helpers;
     public class ShellForm : XtraForm
     {
