@@ -80,7 +80,7 @@ namespace DevExpress.Utils
     /// </summary>
     public class ImageCollection : ISupportInitialize
     {
-        public Size ImageSize { get; set; } = new Size(16, 16);
+        public Size ImageSize { get; set; }
 
         public ImageCollectionStreamer ImageStream { get; set; }
 
@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm() {
             this.Appearance.Changed += (sender, e) => {
-                if (this.Appearance.Options.UseFont && this.Appearance.Font != null) {
+                if (this.Appearance.Options.UseFont) {
                     this.Font = this.Appearance.Font;
                 }
             };
