@@ -540,7 +540,11 @@ using HomeTrading.Infrastructure.Library.Helpers;
 
         void ConnectToMServer(string status) {
             try {
-                this.bsiMServerStatus.Caption = status;
+                if (this.InvokeRequired) {
+                    this.BeginInvoke(new DlgConnectToServerPrice(this.ConnectToMServer), status);
+                } else {
+                    this.bsiMServerStatus.Caption = status;
+                }
             }
             catch (Exception ex) {
                 EntLibHelper.Error(ex);
@@ -836,9 +840,18 @@ using HomeTrading.Infrastructure.Library.Helpers;
         }
 
         private void AddSecond(object obj) {
-            _systemDate = _systemDate.AddSeconds(1);
-            this.bsiSystemTime.Caption = _systemDate.ToLongTimeString();
-            _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, -1);
+            try {
+                if (this.InvokeRequired) {
+                    this.BeginInvoke(new System.Threading.TimerCallback(this.AddSecond), obj);
+                } else {
+                    _systemDate = _systemDate.AddSeconds(1);
+                    this.bsiSystemTime.Caption = _systemDate.ToLongTimeString();
+                    _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, -1);
+                }
+            }
+            catch (Exception ex) {
+                EntLibHelper.Error(ex);
+            }
         }
         private void ShellForm_Shown(object sender, EventArgs e) {
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed) {

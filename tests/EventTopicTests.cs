@@ -99,6 +99,9 @@ namespace HomeTrading.Infrastructure.Shell.Tests
             using (var app = new TestShellApplication()) {
                 var time = app.Field<BarStaticItem>("bsiSystemTime");
                 app.Shell.Show();
+                var shown = time.Caption;
+                System.Threading.Thread.Sleep(1500);
+                Assert.Equal(shown, time.Caption); // the tick waits for the UI thread
                 Fire(app, "ShowHoseTime", "2013-12-15 09:00:00");
                 TestShellApplication.PumpUntil(() => time.Caption.StartsWith("09:00:0"));
                 Assert.StartsWith("09:00:0", time.Caption);
