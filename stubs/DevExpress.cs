@@ -306,14 +306,7 @@ namespace DevExpress.XtraBars
                     label.Text = item.Caption;
                     label.ForeColor = appearance.Options.UseForeColor ? appearance.ForeColor : SystemColors.ControlText;
                 };
-                item.Changed += (sender, e) => {
-                    if (strip.IsHandleCreated) {
-                        strip.BeginInvoke(show);
-                    }
-                    else if (!strip.IsDisposed) {
-                        show();
-                    }
-                };
+                item.Changed += (sender, e) => show();
                 show();
                 strip.Items.Add(label);
             }
