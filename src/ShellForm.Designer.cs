@@ -477,8 +477,8 @@ using HomeTrading.Infrastructure.Library.Helpers;
             _workItem.Workspaces.Add(_dockManagerWorkspace, "DockManagerWorkspace");
             var modalWindowsAreaWorkspace = new XtraWindowWorkspace();
             _workItem.Workspaces.Add(modalWindowsAreaWorkspace, "ModalWindows");
-            var tabMorkspaceManager = new XtraTabbedMdiWorkspace(this, barAndDockingController1);
-            _workItem.Items.Add(tabMorkspaceManager, "TabWorkspace");
+            var tabWorkspaceManager = new XtraTabbedMdiWorkspace(this, barAndDockingController1);
+            _workItem.Items.Add(tabWorkspaceManager, "TabWorkspace");
         }
 
         #endregion
@@ -867,8 +867,8 @@ using HomeTrading.Infrastructure.Library.Helpers;
             const int wmClose = 0x10;
             if (m.Msg == wmClose)
             {
-                var resualt = XtraMessageBox.Show("Bạn muốn thoát ra khỏi chương trình", "Thoát", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (resualt == DialogResult.No)
+                var result = XtraMessageBox.Show("Bạn muốn thoát ra khỏi chương trình", "Thoát", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (result == DialogResult.No)
                 {
                     return;
                 }
