@@ -462,7 +462,7 @@ using HomeTrading.Infrastructure.Library.Helpers;
             InitializeComponent();
         }
 
-        private int Timtick = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["TimeLogoutAffterSaveOTP"]);
+        private int TimeLogoutAfterSaveOTP = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["TimeLogoutAffterSaveOTP"]);
         private Timer TimerLogout = new Timer();
         /// <summary>
         /// Initializes a new instance of the <see cref="ShellForm"/> class.
@@ -526,7 +526,7 @@ using HomeTrading.Infrastructure.Library.Helpers;
         protected override void OnLoad(EventArgs e) {
             try {
                 base.OnLoad(e);
-                TimerLogout.Interval = Timtick * 60000;
+                TimerLogout.Interval = TimeLogoutAfterSaveOTP * 60000;
                 TimerLogout.Tick += new EventHandler(LogoutApp);
                 TimerLogout.Enabled = false;
                 System.Threading.ThreadPool.QueueUserWorkItem(MClientConnect);
