@@ -846,7 +846,7 @@ using HomeTrading.Infrastructure.Library.Helpers;
                 } else {
                     _systemDate = _systemDate.AddSeconds(1);
                     this.bsiSystemTime.Caption = _systemDate.ToLongTimeString();
-                    _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, -1);
+                    _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, System.Threading.Timeout.Infinite);
                 }
             }
             catch (Exception ex) {
@@ -860,7 +860,7 @@ using HomeTrading.Infrastructure.Library.Helpers;
                 this.Text = string.Format("{0}, Version {1}", this.Text, System.Windows.Forms.Application.ProductVersion);
             }
 
-            _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, -1);
+            _timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.AddSecond), null, 1000, System.Threading.Timeout.Infinite);
         }
         protected override void WndProc(ref Message m) {
 
